@@ -2,7 +2,6 @@ namespace Jaltavan.Data.Example
 {
     using System;
     using System.IO;
-    using Jaltavan.Data;
 
     /// <summary>
     /// dotnet run --project example -- IMAGE LIST [ITEM PRICE]
