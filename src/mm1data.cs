@@ -122,7 +122,10 @@ namespace Jaltavan.Data
         this.tank_kaidong = new int[8];
         this.tank_bullet = new int[0x30];
         this.enemy_tongji = new int[11];
-        this.Init_Data();
+        if (!this.Init_Data())
+        {
+            throw new IOException(this.m_ErrStr);
+        }
     }
 
     private bool Init_Data()
@@ -347,7 +350,7 @@ namespace Jaltavan.Data
         {
             return "没这个数值";
         }
-        return index.ToString("F");
+        return this.DataDict[index].ToString("F");
     }
 
     public void setmotWeight(int itemcode, int value)

@@ -29,6 +29,7 @@ namespace Jaltavan.Data.Tests
             data[0x22461 + 0x25] = 0xff;
             data[0x22461 + 0x26] = 0xfe;
             data[0x2230b + 0x41] = 123;      // weight of item 0x41
+            data[0x21804] = 0x4a;            // load of engine 0x79, an index into DataDict
             data[0x3886e + 30] = 0x20;       // enemy 30: HP times 4, exp times 100
             data[0x3886e + 31] = 0x40;       // enemy 31: both as they stand
             data[0x38a17 + 30] = 100;
@@ -85,6 +86,7 @@ namespace Jaltavan.Data.Tests
             Assert.Equal("无价,不可丢弃", ((string[]) items[2])[2]);
             Assert.Equal("无价,可以丢弃", ((string[]) items[3])[2]);
             Assert.Equal("12.30", ((string[]) rom.getEachMenuData(menulist.tank_gun)[0])[6]);
+            Assert.Equal("4660.00", ((string[]) rom.getEachMenuData(menulist.tank_engine)[0])[5]);
             ArrayList enemies = rom.getEachMenuData(menulist.enemy_info);
             Assert.Equal(new string[] { "400", "700" }, new string[] { ((string[]) enemies[30])[3], ((string[]) enemies[30])[10] });
             Assert.Equal(new string[] { "100", "7" }, new string[] { ((string[]) enemies[31])[3], ((string[]) enemies[31])[10] });
