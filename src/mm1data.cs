@@ -61,7 +61,7 @@ namespace Jaltavan.Data
             return false;
         }
         BinaryReader reader = new BinaryReader(input);
-        if (reader.BaseStream.Length != 0xc0010L)
+        if (reader.BaseStream.Length != static_data.zzjb_lenth)
         {
             reader.Close();
             return false;
@@ -76,8 +76,8 @@ namespace Jaltavan.Data
                 return false;
             }
         }
-        reader.BaseStream.Seek(0x2239cL, SeekOrigin.Begin);
-        if (reader.ReadByte() != 0x59)
+        reader.BaseStream.Seek(static_data.zzjb_rom_test_position, SeekOrigin.Begin);
+        if (reader.ReadByte() != static_data.zzjb_rom_test_value)
         {
             reader.Close();
             return false;
@@ -95,33 +95,33 @@ namespace Jaltavan.Data
         this.m_ErrStr = "";
         this.FilePath = filepath;
         this.ModifyDataList = new ArrayList();
-        this.DataDict = new int[0xe9];
-        this.ItemOterAttr = new int[0x75];
-        this.ItemPrice = new int[0xde];
-        this.EngineLoader = new int[0x18];
+        this.DataDict = new int[static_data.zzjb_basic_data_lenth];
+        this.ItemOterAttr = new int[static_data.zzjb_item_other_attr];
+        this.ItemPrice = new int[static_data.zzjb_item_price_lenth];
+        this.EngineLoader = new int[static_data.zzjb_Engine_count];
         this.tank_item_weight = new int[80];
         this.humen_item = new int[0x40];
         this.tank_item_attack = new int[0x34];
         this.tank_item_define = new int[80];
-        this.EnemyFlags = new byte[0x83];
-        this.enemy_HP = new int[0x83];
-        this.enemy_addr_2 = new byte[0x83];
-        this.enemy_attrack = new int[0x83];
-        this.enemy_addr_3 = new byte[0x83];
-        this.enemy_define = new int[0x83];
+        this.EnemyFlags = new byte[static_data.enemynum];
+        this.enemy_HP = new int[static_data.enemynum];
+        this.enemy_addr_2 = new byte[static_data.enemynum];
+        this.enemy_attrack = new int[static_data.enemynum];
+        this.enemy_addr_3 = new byte[static_data.enemynum];
+        this.enemy_define = new int[static_data.enemynum];
         this.enemy_jiacode = new int[15];
         this.enemy_jia = new int[15];
-        this.enemy_exp = new int[0x83];
-        this.enemy_money = new int[0x83];
-        this.enemy_speed = new int[0x83];
+        this.enemy_exp = new int[static_data.enemynum];
+        this.enemy_money = new int[static_data.enemynum];
+        this.enemy_speed = new int[static_data.enemynum];
         this.enemy_zhanlipin = new int[0x6b];
-        this.humaninit = new int[0x75];
+        this.humaninit = new int[static_data.humeninit_count];
         this.dipan_define = new int[0x10];
         this.dipan_weight = new int[0x10];
         this.tank_dancang = new int[8];
         this.tank_kaidong = new int[8];
-        this.tank_bullet = new int[0x30];
-        this.enemy_tongji = new int[11];
+        this.tank_bullet = new int[static_data.tank_bullet_count];
+        this.enemy_tongji = new int[static_data.enemy_money_count];
         if (!this.Init_Data())
         {
             throw new IOException(this.m_ErrStr);
@@ -144,7 +144,7 @@ namespace Jaltavan.Data
             return false;
         }
         int[] buffer2 = new int[0x112];
-        this.br.BaseStream.Seek(0x220faL, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.zzjb_basic_data, SeekOrigin.Begin);
         this.br.ReadBytes(0x47).CopyTo(this.DataDict, 0);
         this.br.BaseStream.Seek(-1L, SeekOrigin.Current);
         this.br.ReadBytes(0x112).CopyTo(buffer2, 0);
@@ -159,54 +159,54 @@ namespace Jaltavan.Data
             int num4 = (buffer2[j * 2] + (buffer2[(j * 2) + 1] * 0x100)) * 10;
             this.DataDict[0xd0 + j] = num4;
         }
-        this.br.ReadBytes(0x75).CopyTo(this.ItemOterAttr, 0);
-        this.br.BaseStream.Seek(0x22461L, SeekOrigin.Begin);
-        this.br.ReadBytes(0xde).CopyTo(this.ItemPrice, 0);
-        this.br.BaseStream.Seek(0x21804L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x18).CopyTo(this.EngineLoader, 0);
-        this.br.BaseStream.Seek(0x2234cL, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.zzjb_item_other_attr).CopyTo(this.ItemOterAttr, 0);
+        this.br.BaseStream.Seek(static_data.price_position, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.zzjb_item_price_lenth).CopyTo(this.ItemPrice, 0);
+        this.br.BaseStream.Seek(static_data.zzjb_mot_data, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.zzjb_Engine_count).CopyTo(this.EngineLoader, 0);
+        this.br.BaseStream.Seek(static_data.tank_item_weight, SeekOrigin.Begin);
         this.br.ReadBytes(80).CopyTo(this.tank_item_weight, 0);
         this.br.BaseStream.Seek(1L, SeekOrigin.Current);
         this.br.ReadBytes(0x40).CopyTo(this.humen_item, 0);
         this.br.ReadBytes(0x34).CopyTo(this.tank_item_attack, 0);
         this.br.ReadBytes(80).CopyTo(this.tank_item_define, 0);
-        this.br.BaseStream.Seek(0x3886eL, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.EnemyFlags, 0);
-        this.br.BaseStream.Seek(0x38a17L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_HP, 0);
-        this.br.BaseStream.Seek(0x38c23L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_addr_2, 0);
-        this.br.BaseStream.Seek(0x38a9aL, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_attrack, 0);
-        this.br.BaseStream.Seek(0x38ca6L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_addr_3, 0);
-        this.br.BaseStream.Seek(0x38b1dL, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_define, 0);
-        this.br.BaseStream.Seek(0x389f9L, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.enemy_addr_1, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.EnemyFlags, 0);
+        this.br.BaseStream.Seek(static_data.enemy_HP, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_HP, 0);
+        this.br.BaseStream.Seek(static_data.enemy_addr_2, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_addr_2, 0);
+        this.br.BaseStream.Seek(static_data.enemy_attrack, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_attrack, 0);
+        this.br.BaseStream.Seek(static_data.enemy_addr_3, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_addr_3, 0);
+        this.br.BaseStream.Seek(static_data.enemy_define, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_define, 0);
+        this.br.BaseStream.Seek(static_data.enemy_jia, SeekOrigin.Begin);
         this.br.ReadBytes(15).CopyTo(this.enemy_jia, 0);
         this.br.ReadBytes(15).CopyTo(this.enemy_jiacode, 0);
-        this.br.BaseStream.Seek(0x38d29L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_exp, 0);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_money, 0);
-        this.br.BaseStream.Seek(0x38ba0L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x83).CopyTo(this.enemy_speed, 0);
-        this.br.BaseStream.Seek(0x2253fL, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.enemy_exp, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_exp, 0);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_money, 0);
+        this.br.BaseStream.Seek(static_data.enemy_speed, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemynum).CopyTo(this.enemy_speed, 0);
+        this.br.BaseStream.Seek(static_data.enemy_zhanlipin, SeekOrigin.Begin);
         this.br.ReadBytes(0x6b).CopyTo(this.enemy_zhanlipin, 0);
-        this.br.BaseStream.Seek(0x280cdL, SeekOrigin.Begin);
-        this.br.ReadBytes(0x75).CopyTo(this.humaninit, 0);
-        this.br.BaseStream.Seek(0x220a0L, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.humeninit_position, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.humeninit_count).CopyTo(this.humaninit, 0);
+        this.br.BaseStream.Seek(static_data.tank_dipan_define, SeekOrigin.Begin);
         this.br.ReadBytes(0x10).CopyTo(this.dipan_define, 0);
-        this.br.BaseStream.Seek(0x28142L, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.tank_dipan_weight, SeekOrigin.Begin);
         this.br.ReadBytes(0x10).CopyTo(this.dipan_weight, 0);
-        this.br.BaseStream.Seek(0x2208eL, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.tank_dancang, SeekOrigin.Begin);
         this.br.ReadBytes(8).CopyTo(this.tank_dancang, 0);
-        this.br.BaseStream.Seek(0x220e8L, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.tank_kaidong, SeekOrigin.Begin);
         this.br.ReadBytes(8).CopyTo(this.tank_kaidong, 0);
-        this.br.BaseStream.Seek(0x22010L, SeekOrigin.Begin);
-        this.br.ReadBytes(0x30).CopyTo(this.tank_bullet, 0);
-        this.br.BaseStream.Seek(0x7ebe0L, SeekOrigin.Begin);
-        this.br.ReadBytes(11).CopyTo(this.enemy_tongji, 0);
-        this.br.BaseStream.Seek(0x20010L, SeekOrigin.Begin);
+        this.br.BaseStream.Seek(static_data.tank_bullet, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.tank_bullet_count).CopyTo(this.tank_bullet, 0);
+        this.br.BaseStream.Seek(static_data.enemy_money_position, SeekOrigin.Begin);
+        this.br.ReadBytes(static_data.enemy_money_count).CopyTo(this.enemy_tongji, 0);
+        this.br.BaseStream.Seek(static_data.junhao_position, SeekOrigin.Begin);
         this.junhao = this.br.ReadByte();
         this.br.Close();
         return true;
@@ -233,7 +233,7 @@ namespace Jaltavan.Data
     public void setItemPrice(int itemcode, int value)
     {
         this.ItemPrice[itemcode] = value;
-        this.ModifyDataList.Add(new ModifyDatastruct(0x22461L + itemcode, (byte)value));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.price_position + itemcode, (byte)value));
     }
 
     public string Gethumenitem(int itemcode)
@@ -381,8 +381,8 @@ namespace Jaltavan.Data
             this.EnemyFlags[enemyid] = (byte) (this.EnemyFlags[enemyid] | 0x40);
             this.enemy_HP[enemyid] = value;
         }
-        this.ModifyDataList.Add(new ModifyDatastruct(0x3886eL + enemyid, this.EnemyFlags[enemyid]));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38a17L + enemyid, (byte)this.enemy_HP[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_1 + enemyid, this.EnemyFlags[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_HP + enemyid, (byte)this.enemy_HP[enemyid]));
     }
 
     public int Getenemy_zhanlipin(int enemyid)
@@ -399,7 +399,7 @@ namespace Jaltavan.Data
         if (enemyid >= 0x18)
         {
             this.enemy_zhanlipin[enemyid - 0x18] = value;
-            this.ModifyDataList.Add(new ModifyDatastruct(0x2253fL + enemyid - 0x18L, (byte)this.enemy_zhanlipin[enemyid - 0x18]));
+            this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_zhanlipin + enemyid - 0x18L, (byte)this.enemy_zhanlipin[enemyid - 0x18]));
         }
     }
 
@@ -425,8 +425,8 @@ namespace Jaltavan.Data
             this.enemy_addr_2[enemyid] = (byte) (this.enemy_addr_2[enemyid] & 0x7f);
             this.enemy_attrack[enemyid] = value;
         }
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38c23L + enemyid, this.enemy_addr_2[enemyid]));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38a9aL + enemyid, (byte)this.enemy_attrack[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_2 + enemyid, this.enemy_addr_2[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_attrack + enemyid, (byte)this.enemy_attrack[enemyid]));
     }
 
     public int Getenemy_define(int enemyid)
@@ -451,8 +451,8 @@ namespace Jaltavan.Data
             this.enemy_addr_3[enemyid] = (byte) (this.enemy_addr_3[enemyid] & 0x7f);
             this.enemy_define[enemyid] = value;
         }
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38ca6L + enemyid, this.enemy_addr_3[enemyid]));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38b1dL + enemyid, (byte)this.enemy_define[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_3 + enemyid, this.enemy_addr_3[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_define + enemyid, (byte)this.enemy_define[enemyid]));
     }
 
     public string Getenemy_jia(int enemyid)
@@ -474,7 +474,7 @@ namespace Jaltavan.Data
             if (this.enemy_jiacode[i] == enemyid)
             {
                 this.enemy_jia[i] = value;
-                this.ModifyDataList.Add(new ModifyDatastruct(0x389f9L + i, (byte)value));
+                this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_jia + i, (byte)value));
                 return;
             }
         }
@@ -488,7 +488,7 @@ namespace Jaltavan.Data
     public void setenemy_speed(int enemyid, int value)
     {
         this.enemy_speed[enemyid] = value;
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38ba0L + enemyid, (byte)this.enemy_speed[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_speed + enemyid, (byte)this.enemy_speed[enemyid]));
     }
 
     public int Getenemy_mingzhong(int enemyid)
@@ -499,7 +499,7 @@ namespace Jaltavan.Data
     public void setenemy_mingzhong(int enemyid, int value)
     {
         this.enemy_addr_2[enemyid] = (byte) ((this.enemy_addr_2[enemyid] & 0x80) | ((byte) value));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38c23L + enemyid, this.enemy_addr_2[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_2 + enemyid, this.enemy_addr_2[enemyid]));
     }
 
     public int Getenemy_level(int enemyid)
@@ -510,7 +510,7 @@ namespace Jaltavan.Data
     public void setenemy_level(int enemyid, int value)
     {
         this.enemy_addr_3[enemyid] = (byte) ((this.enemy_addr_3[enemyid] & 0x80) | ((byte) value));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38ca6L + enemyid, this.enemy_addr_3[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_3 + enemyid, this.enemy_addr_3[enemyid]));
     }
 
     public int Getenemy_exp(int enemyid)
@@ -535,8 +535,8 @@ namespace Jaltavan.Data
             this.EnemyFlags[enemyid] = (byte) (this.EnemyFlags[enemyid] & 0xdf);
             this.enemy_exp[enemyid] = value;
         }
-        this.ModifyDataList.Add(new ModifyDatastruct(0x3886eL + enemyid, this.EnemyFlags[enemyid]));
-        this.ModifyDataList.Add(new ModifyDatastruct(0x38d29L + enemyid, (byte)this.enemy_exp[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_1 + enemyid, this.EnemyFlags[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_exp + enemyid, (byte)this.enemy_exp[enemyid]));
     }
 
     public int Getenemy_money(int enemyid)
@@ -561,7 +561,7 @@ namespace Jaltavan.Data
             this.EnemyFlags[enemyid] = (byte) (this.EnemyFlags[enemyid] & 0xef);
             this.enemy_money[enemyid] = value;
         }
-        this.ModifyDataList.Add(new ModifyDatastruct(0x3886eL + enemyid, this.EnemyFlags[enemyid]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_1 + enemyid, this.EnemyFlags[enemyid]));
         this.ModifyDataList.Add(new ModifyDatastruct(0x38dacL + enemyid, (byte)this.enemy_money[enemyid]));
     }
 
@@ -588,8 +588,8 @@ namespace Jaltavan.Data
     {
         this.humaninit[(2 * index) + 3] = value & 0xff;
         this.humaninit[(2 * index) + 4] = (value & 0xff00) / 0x100;
-        this.ModifyDataList.Add(new ModifyDatastruct((0x280cdL + (2 * index)) + 3L, (byte)this.humaninit[(2 * index) + 3]));
-        this.ModifyDataList.Add(new ModifyDatastruct((0x280cdL + (2 * index)) + 4L, (byte)this.humaninit[(2 * index) + 4]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.humeninit_position + (2 * index)) + 3L, (byte)this.humaninit[(2 * index) + 3]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.humeninit_position + (2 * index)) + 4L, (byte)this.humaninit[(2 * index) + 4]));
     }
 
     public int Gethumen_attrack(int index)
@@ -601,8 +601,8 @@ namespace Jaltavan.Data
     {
         this.humaninit[(2 * index) + 15] = value & 0xff;
         this.humaninit[((2 * index) + 15) + 1] = (value & 0xff00) / 0x100;
-        this.ModifyDataList.Add(new ModifyDatastruct((0x280cdL + (2 * index)) + 15L, (byte)this.humaninit[(2 * index) + 15]));
-        this.ModifyDataList.Add(new ModifyDatastruct(((0x280cdL + (2 * index)) + 15L) + 1L, (byte)this.humaninit[((2 * index) + 15) + 1]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.humeninit_position + (2 * index)) + 15L, (byte)this.humaninit[(2 * index) + 15]));
+        this.ModifyDataList.Add(new ModifyDatastruct(((static_data.humeninit_position + (2 * index)) + 15L) + 1L, (byte)this.humaninit[((2 * index) + 15) + 1]));
     }
 
     public int Gethumen_define(int index)
@@ -614,8 +614,8 @@ namespace Jaltavan.Data
     {
         this.humaninit[(2 * index) + 0x15] = value & 0xff;
         this.humaninit[((2 * index) + 0x15) + 1] = (value & 0xff00) / 0x100;
-        this.ModifyDataList.Add(new ModifyDatastruct((0x280cdL + (2 * index)) + 0x15L, (byte)this.humaninit[(2 * index) + 0x15]));
-        this.ModifyDataList.Add(new ModifyDatastruct(((0x280cdL + (2 * index)) + 0x15L) + 1L, (byte)this.humaninit[((2 * index) + 0x15) + 1]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.humeninit_position + (2 * index)) + 0x15L, (byte)this.humaninit[(2 * index) + 0x15]));
+        this.ModifyDataList.Add(new ModifyDatastruct(((static_data.humeninit_position + (2 * index)) + 0x15L) + 1L, (byte)this.humaninit[((2 * index) + 0x15) + 1]));
     }
 
     public int Gethumen_qiang(int index)
@@ -726,7 +726,7 @@ namespace Jaltavan.Data
         this.humaninit[0] = value & 0xff;
         this.humaninit[1] = (value & 0xff00) / 0x100;
         this.humaninit[2] = (value & 0xff0000) / 0x10000;
-        this.ModifyDataList.Add(new ModifyDatastruct(0x280cdL, (byte)this.humaninit[0]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.humeninit_position, (byte)this.humaninit[0]));
         this.ModifyDataList.Add(new ModifyDatastruct(0x280ceL, (byte)this.humaninit[1]));
         this.ModifyDataList.Add(new ModifyDatastruct(0x280cfL, (byte)this.humaninit[2]));
     }
@@ -741,9 +741,9 @@ namespace Jaltavan.Data
         this.humaninit[(3 * index) + 0x6c] = value & 0xff;
         this.humaninit[((3 * index) + 0x6c) + 1] = (value & 0xff00) / 0x100;
         this.humaninit[((3 * index) + 0x6c) + 2] = (value & 0xff0000) / 0x10000;
-        this.ModifyDataList.Add(new ModifyDatastruct((0x280cdL + (3 * index)) + 0x6cL, (byte)this.humaninit[(3 * index) + 0x6c]));
-        this.ModifyDataList.Add(new ModifyDatastruct(((0x280cdL + (3 * index)) + 0x6cL) + 1L, (byte)this.humaninit[((3 * index) + 0x6c) + 1]));
-        this.ModifyDataList.Add(new ModifyDatastruct(((0x280cdL + (3 * index)) + 0x6cL) + 2L, (byte)this.humaninit[((3 * index) + 0x6c) + 2]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.humeninit_position + (3 * index)) + 0x6cL, (byte)this.humaninit[(3 * index) + 0x6c]));
+        this.ModifyDataList.Add(new ModifyDatastruct(((static_data.humeninit_position + (3 * index)) + 0x6cL) + 1L, (byte)this.humaninit[((3 * index) + 0x6c) + 1]));
+        this.ModifyDataList.Add(new ModifyDatastruct(((static_data.humeninit_position + (3 * index)) + 0x6cL) + 2L, (byte)this.humaninit[((3 * index) + 0x6c) + 2]));
     }
 
     public int Getdipan_define(int index)
@@ -755,8 +755,8 @@ namespace Jaltavan.Data
     {
         this.dipan_define[2 * index] = value & 0xff;
         this.dipan_define[(2 * index) + 1] = (value & 0xff00) / 0x100;
-        this.ModifyDataList.Add(new ModifyDatastruct(0x220a0L + (2 * index), (byte)this.dipan_define[2 * index]));
-        this.ModifyDataList.Add(new ModifyDatastruct((0x220a0L + (2 * index)) + 1L, (byte)this.dipan_define[(2 * index) + 1]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.tank_dipan_define + (2 * index), (byte)this.dipan_define[2 * index]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.tank_dipan_define + (2 * index)) + 1L, (byte)this.dipan_define[(2 * index) + 1]));
     }
 
     public int Getdipan_weight(int index)
@@ -768,8 +768,8 @@ namespace Jaltavan.Data
     {
         this.dipan_weight[2 * index] = value & 0xff;
         this.dipan_weight[(2 * index) + 1] = (value & 0xff00) / 0x100;
-        this.ModifyDataList.Add(new ModifyDatastruct(0x28142L + (2 * index), (byte)this.dipan_weight[2 * index]));
-        this.ModifyDataList.Add(new ModifyDatastruct((0x28142L + (2 * index)) + 1L, (byte)this.dipan_weight[(2 * index) + 1]));
+        this.ModifyDataList.Add(new ModifyDatastruct(static_data.tank_dipan_weight + (2 * index), (byte)this.dipan_weight[2 * index]));
+        this.ModifyDataList.Add(new ModifyDatastruct((static_data.tank_dipan_weight + (2 * index)) + 1L, (byte)this.dipan_weight[(2 * index) + 1]));
     }
 
     public int Gettank_dancang(int index)
@@ -782,7 +782,7 @@ namespace Jaltavan.Data
         if (value <= 0xff)
         {
             this.tank_dancang[index] = value;
-            this.ModifyDataList.Add(new ModifyDatastruct(0x2208eL + index, (byte)value));
+            this.ModifyDataList.Add(new ModifyDatastruct(static_data.tank_dancang + index, (byte)value));
         }
     }
 
@@ -796,7 +796,7 @@ namespace Jaltavan.Data
         if (value <= 0xff)
         {
             this.tank_kaidong[index] = value;
-            this.ModifyDataList.Add(new ModifyDatastruct(0x220e8L + index, (byte)value));
+            this.ModifyDataList.Add(new ModifyDatastruct(static_data.tank_kaidong + index, (byte)value));
         }
     }
 
@@ -810,7 +810,7 @@ namespace Jaltavan.Data
         if (value <= 0xff)
         {
             this.tank_bullet[(6 * index) + off] = value;
-            this.ModifyDataList.Add(new ModifyDatastruct((0x22010L + (6 * index)) + off, (byte)value));
+            this.ModifyDataList.Add(new ModifyDatastruct((static_data.tank_bullet + (6 * index)) + off, (byte)value));
         }
     }
 
@@ -824,7 +824,7 @@ namespace Jaltavan.Data
         if (value <= 0xff)
         {
             this.enemy_tongji[index] = value;
-            this.ModifyDataList.Add(new ModifyDatastruct(0x7ebe0L + index, (byte)value));
+            this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_money_position + index, (byte)value));
         }
     }
 
@@ -1051,7 +1051,7 @@ namespace Jaltavan.Data
             case menulist.enemy_info:
             {
                 num19 = 0;
-                while (num19 < 0x83)
+                while (num19 < static_data.enemynum)
                 {
                     strArray = new string[ListviewData.colmun_lenth[(int) list]];
                     strArray[0] = num19.ToString();
