@@ -150,14 +150,12 @@ namespace Jaltavan.Data
         this.br.ReadBytes(0x112).CopyTo(buffer2, 0);
         for (int i = 0; i < 0x89; i++)
         {
-            int num2 = buffer2[i * 2] + (buffer2[(i * 2) + 1] * 0x100);
-            this.DataDict[0x47 + i] = num2;
+            this.DataDict[0x47 + i] = buffer2[i * 2] + (buffer2[(i * 2) + 1] * 0x100);
         }
         this.br.ReadBytes(50).CopyTo(buffer2, 0);
         for (int j = 0; j < 0x19; j++)
         {
-            int num4 = (buffer2[j * 2] + (buffer2[(j * 2) + 1] * 0x100)) * 10;
-            this.DataDict[0xd0 + j] = num4;
+            this.DataDict[0xd0 + j] = (buffer2[j * 2] + (buffer2[(j * 2) + 1] * 0x100)) * 10;
         }
         this.br.ReadBytes(static_data.zzjb_item_other_attr).CopyTo(this.ItemOterAttr, 0);
         this.br.BaseStream.Seek(static_data.price_position, SeekOrigin.Begin);
@@ -329,8 +327,7 @@ namespace Jaltavan.Data
         {
             return "不是坦克装备";
         }
-        int num = this.tank_item_weight[itemcode - 0x41];
-        return (((float)num) / 10f).ToString("F");
+        return (this.tank_item_weight[itemcode - 0x41] / 10f).ToString("F");
     }
 
     public void setTankItemWeight(int itemcode, int value)
@@ -345,7 +342,7 @@ namespace Jaltavan.Data
         {
             return "不是发动机";
         }
-        int index = Convert.ToInt32(this.EngineLoader[itemcode - 0x79]);
+        int index = this.EngineLoader[itemcode - 0x79];
         if (index > 0xe8)
         {
             return "没这个数值";
@@ -361,8 +358,7 @@ namespace Jaltavan.Data
 
     public int Getenemy_HP(int enemyid)
     {
-        int num1 = this.EnemyFlags[enemyid] & 0xc0;
-        if (num1 != 0)
+        if ((this.EnemyFlags[enemyid] & 0xc0) != 0)
         {
             return this.enemy_HP[enemyid];
         }
@@ -405,8 +401,7 @@ namespace Jaltavan.Data
 
     public int Getenemy_attrack(int enemyid)
     {
-        int num = this.enemy_addr_2[enemyid] & 0x80;
-        if (num == 0)
+        if ((this.enemy_addr_2[enemyid] & 0x80) == 0)
         {
             return this.enemy_attrack[enemyid];
         }
@@ -431,8 +426,7 @@ namespace Jaltavan.Data
 
     public int Getenemy_define(int enemyid)
     {
-        int num = this.enemy_addr_3[enemyid] & 0x80;
-        if (num == 0)
+        if ((this.enemy_addr_3[enemyid] & 0x80) == 0)
         {
             return this.enemy_define[enemyid];
         }
@@ -498,7 +492,7 @@ namespace Jaltavan.Data
 
     public void setenemy_mingzhong(int enemyid, int value)
     {
-        this.enemy_addr_2[enemyid] = (byte) ((this.enemy_addr_2[enemyid] & 0x80) | ((byte) value));
+        this.enemy_addr_2[enemyid] = (byte) ((this.enemy_addr_2[enemyid] & 0x80) | value);
         this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_2 + enemyid, this.enemy_addr_2[enemyid]));
     }
 
@@ -509,14 +503,13 @@ namespace Jaltavan.Data
 
     public void setenemy_level(int enemyid, int value)
     {
-        this.enemy_addr_3[enemyid] = (byte) ((this.enemy_addr_3[enemyid] & 0x80) | ((byte) value));
+        this.enemy_addr_3[enemyid] = (byte) ((this.enemy_addr_3[enemyid] & 0x80) | value);
         this.ModifyDataList.Add(new ModifyDatastruct(static_data.enemy_addr_3 + enemyid, this.enemy_addr_3[enemyid]));
     }
 
     public int Getenemy_exp(int enemyid)
     {
-        int num = this.EnemyFlags[enemyid] & 0x20;
-        if (num == 0)
+        if ((this.EnemyFlags[enemyid] & 0x20) == 0)
         {
             return this.enemy_exp[enemyid];
         }
@@ -541,8 +534,7 @@ namespace Jaltavan.Data
 
     public int Getenemy_money(int enemyid)
     {
-        int num = this.EnemyFlags[enemyid] & 0x10;
-        if (num == 0)
+        if ((this.EnemyFlags[enemyid] & 0x10) == 0)
         {
             return this.enemy_money[enemyid];
         }
@@ -1012,7 +1004,7 @@ namespace Jaltavan.Data
             }
             case menulist.tank_armor:
             {
-                for (num3 = 0x91; num3 <= 0x98; num3 = (byte) (num3 + 1))
+                for (num3 = 0x91; num3 <= 0x98; num3++)
                 {
                     strArray = new string[ListviewData.colmun_lenth[(int) list]];
                     strArray[0] = num3.ToString();
@@ -1024,7 +1016,7 @@ namespace Jaltavan.Data
             }
             case menulist.tank_tongji:
             {
-                for (num3 = 0xcb; num3 <= 0xdd; num3 = (byte) (num3 + 1))
+                for (num3 = 0xcb; num3 <= 0xdd; num3++)
                 {
                     strArray = new string[ListviewData.colmun_lenth[(int) list]];
                     strArray[0] = num3.ToString();
@@ -1036,7 +1028,7 @@ namespace Jaltavan.Data
             }
             case menulist.tank_Shell:
             {
-                for (num3 = 0x75; num3 <= 0x78; num3 = (byte) (num3 + 1))
+                for (num3 = 0x75; num3 <= 0x78; num3++)
                 {
                     strArray = new string[ListviewData.colmun_lenth[(int) list]];
                     strArray[0] = num3.ToString();
@@ -1066,10 +1058,9 @@ namespace Jaltavan.Data
                     strArray[9] = this.Getenemy_level(num19).ToString();
                     strArray[10] = this.Getenemy_exp(num19).ToString();
                     strArray[11] = this.Getenemy_money(num19).ToString();
-                    int num20 = this.Getenemy_zhanlipin(num19);
                     if (num19 >= 0x18)
                     {
-                        strArray[12] = static_data.item_name[num20, 1].ToString();
+                        strArray[12] = static_data.item_name[this.Getenemy_zhanlipin(num19), 1].ToString();
                     }
                     else
                     {
@@ -1287,10 +1278,9 @@ namespace Jaltavan.Data
                 strArray[9] = this.Getenemy_level(num).ToString();
                 strArray[10] = this.Getenemy_exp(num).ToString();
                 strArray[11] = this.Getenemy_money(num).ToString();
-                int num10 = this.Getenemy_zhanlipin(num);
                 if (num >= 0x18)
                 {
-                    strArray[12] = static_data.item_name[num10, 1].ToString();
+                    strArray[12] = static_data.item_name[this.Getenemy_zhanlipin(num), 1].ToString();
                 }
                 else
                 {
