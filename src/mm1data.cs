@@ -143,19 +143,19 @@ namespace Jaltavan.Data
             this.m_ErrStr = exception.Message;
             return false;
         }
-        int[] buffer2 = new int[0x112];
+        int[] buffer = new int[0x112];
         this.br.BaseStream.Seek(static_data.zzjb_basic_data, SeekOrigin.Begin);
         this.br.ReadBytes(0x47).CopyTo(this.DataDict, 0);
         this.br.BaseStream.Seek(-1L, SeekOrigin.Current);
-        this.br.ReadBytes(0x112).CopyTo(buffer2, 0);
+        this.br.ReadBytes(0x112).CopyTo(buffer, 0);
         for (int i = 0; i < 0x89; i++)
         {
-            this.DataDict[0x47 + i] = buffer2[i * 2] + (buffer2[(i * 2) + 1] * 0x100);
+            this.DataDict[0x47 + i] = buffer[i * 2] + (buffer[(i * 2) + 1] * 0x100);
         }
-        this.br.ReadBytes(50).CopyTo(buffer2, 0);
+        this.br.ReadBytes(50).CopyTo(buffer, 0);
         for (int j = 0; j < 0x19; j++)
         {
-            this.DataDict[0xd0 + j] = (buffer2[j * 2] + (buffer2[(j * 2) + 1] * 0x100)) * 10;
+            this.DataDict[0xd0 + j] = (buffer[j * 2] + (buffer[(j * 2) + 1] * 0x100)) * 10;
         }
         this.br.ReadBytes(static_data.zzjb_item_other_attr).CopyTo(this.ItemOterAttr, 0);
         this.br.BaseStream.Seek(static_data.price_position, SeekOrigin.Begin);
